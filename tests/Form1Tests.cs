@@ -20,6 +20,16 @@ namespace SyteNo.Tests
         }
 
         [Fact]
+        public void BezZarizeni_PortZustaneZavrenyAStavBezeZmeny()
+        {
+            using (var formular = new Form1())
+            {
+                Assert.False(Pole<System.IO.Ports.SerialPort>(formular, "uart").IsOpen);
+                Assert.Equal("Stav", Pole<Label>(formular, "stav").Text);
+            }
+        }
+
+        [Fact]
         public void VycistiMety_VyprazdniBoxy_ATimerSmazeInformaci()
         {
             using (var formular = new Form1())
