@@ -8,7 +8,7 @@ namespace SyteNo.Tests
 {
     public class Form1Tests
     {
-        static T Pole<T>(Form1 formular, string jmeno)
+        internal static T Pole<T>(Form1 formular, string jmeno)
         {
             return (T)typeof(Form1).GetField(jmeno, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(formular);
         }

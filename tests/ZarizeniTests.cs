@@ -3,11 +3,11 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.IO.Ports;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using SyteNo.Stubs;
 using Xunit;
+using static SyteNo.Tests.Form1Tests;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -35,11 +35,6 @@ namespace SyteNo.Tests
         {
             zarizeni.StandardInput.Close();
             zarizeni.WaitForExit();
-        }
-
-        static T Pole<T>(Form1 formular, string jmeno)
-        {
-            return (T)typeof(Form1).GetField(jmeno, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(formular);
         }
 
         // The device reports, and the launcher's raising code delivers it once it has arrived.
@@ -72,8 +67,9 @@ namespace SyteNo.Tests
         {
             using (var formular = new Form1())
             {
-                formular.Show();
                 var uart = Pole<SerialPort>(formular, "uart");
+                Assert.True(uart.IsOpen); // else Show would block in OnLoad's message box
+                formular.Show();
                 var casy = Pole<RichTextBox>(formular, "casy");
                 Ohlas(uart, "12");
                 Assert.Equal("Prichazi data", Pole<RichTextBox>(formular, "informace").Text);
@@ -99,8 +95,8 @@ namespace SyteNo.Tests
         {
             var formular = new Form1();
             var uart = Pole<SerialPort>(formular, "uart");
-            formular.Show();
             Assert.True(uart.IsOpen);
+            formular.Show();
 
             formular.Close();
 
