@@ -61,6 +61,7 @@ namespace SyteNo
                     }
                     catch(Exception)
                     {
+                        uart.Close();
                         continue;
                     }
                 }
