@@ -70,14 +70,17 @@ namespace SyteNo
 
         private void uart_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            // DataReceived is raised off the UI thread, so the text is kept in rxString and the
-            // controls are updated through Invoke.
-            rxString = uart.ReadExisting();
-            this.Invoke(new EventHandler(displayText));
+            // DataReceived is raised off the UI thread, so the controls are updated through BeginInvoke,
+            // which does not wait for the UI thread (its Close of the port waits for this thread), and
+            // each chunk travels with its call. Until the window exists the port search owns the port.
+            if (!IsHandleCreated)
+                return;
+            this.BeginInvoke(new EventHandler(displayText), uart.ReadExisting(), EventArgs.Empty);
         }
 
         private void displayText(object o, EventArgs e)
         {
+            rxString = (string)o;
             informace.Text = "Prichazi data";
             // Only a chunk of exactly "1" to "4" marks a checkpoint; any other text, such as two
             // reports read together, only sets the info text.

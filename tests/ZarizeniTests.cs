@@ -48,6 +48,7 @@ namespace SyteNo.Tests
                 Assert.True(DateTime.Now < konec, "no data from the device");
                 Thread.Sleep(20);
             }
+            Application.DoEvents(); // the form shows the chunk on its own thread
         }
 
         [Fact]
@@ -87,6 +88,43 @@ namespace SyteNo.Tests
                     Assert.Equal(Color.Blue, meta.ForeColor);
                     Assert.EndsWith(meta.Text + "    " + n + ". meta\n", casy.Text);
                 }
+            }
+        }
+
+        [Fact]
+        public void Mety_HlaseniPredZobrazenimOknaPockaVPortu()
+        {
+            using (var formular = new Form1())
+            {
+                var uart = Pole<SerialPort>(formular, "uart");
+                Ohlas(uart, "1");
+                Assert.Equal(1, uart.BytesToRead);
+
+                formular.Show();
+                Spoustec.VyvolejDataReceived(uart);
+                Application.DoEvents();
+                Assert.NotEqual("", Pole<RichTextBox>(formular, "meta1").Text);
+            }
+        }
+
+        [Fact]
+        public void Mety_UdalostPortuNecekaNaVlaknoOkna()
+        {
+            using (var formular = new Form1())
+            {
+                var uart = Pole<SerialPort>(formular, "uart");
+                Assert.True(uart.IsOpen);
+                formular.Show();
+                zarizeni.StandardInput.WriteLine("2");
+                zarizeni.StandardInput.Flush();
+                Assert.True(SpinWait.SpinUntil(() => uart.BytesToRead > 0, 5000), "no data from the device");
+
+                // Closing the port waits for the event thread, so that thread must not wait for this one.
+                var udalost = new Thread(() => Spoustec.VyvolejDataReceived(uart));
+                udalost.Start();
+                Assert.True(udalost.Join(3000), "the event thread waits for the UI thread");
+                Application.DoEvents();
+                Assert.NotEqual("", Pole<RichTextBox>(formular, "meta2").Text);
             }
         }
 
