@@ -48,7 +48,7 @@ namespace SyteNo
                         // The port counts as the device only if "setup" arrives within the 2000 ms
                         // read timeout; on a TimeoutException the port is closed and the loop
                         // moves to the next name.
-                        string nastav = uart.ReadTo("setup");
+                        uart.ReadTo("setup");
                         stav_bar.Value = 100;
                         stav.Text = "Zařízení je připojeno";
                         // The break leaves uart open on the first port that answered, so later
