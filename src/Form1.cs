@@ -7,8 +7,6 @@ namespace SyteNo
 {
     public partial class Form1 : Form
     {
-        private string rxString;
-
         public Form1()
         {
             InitializeComponent();
@@ -80,7 +78,7 @@ namespace SyteNo
 
         private void displayText(object o, EventArgs e)
         {
-            rxString = (string)o;
+            string rxString = (string)o;
             informace.Text = "Prichazi data";
             // Only a chunk of exactly "1" to "4" marks a checkpoint; any other text, such as two
             // reports read together, only sets the info text.
